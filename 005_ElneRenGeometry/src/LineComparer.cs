@@ -1,0 +1,25 @@
+using Autodesk.Revit.DB;
+using System.Collections.Generic;
+
+namespace ElneRen.Geometry
+{
+    public class LineComparer : IEqualityComparer<Line>
+    {
+        public bool Equals(Line x, Line y) => LineUtils.AreLinesEqual(x, y);
+
+        public int GetHashCode(Line obj)
+        {
+            try
+            {
+                // Hash is built from end point strings in order 0 then 1, so lines with swapped
+                // ends may hash differently.
+                return (CurveUtils.GetEndPoint(obj, 0).ToString()
+                            + CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode();
+            }
+            catch { }
+
+            // Fallback uses the default hash when end points cannot be read.
+            return obj.GetHashCode();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace ElneRen.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    public partial class GlobalGeometryMeasureSettingsView : UserControl
+    {
+        /// <summary>
+        /// Content and bindings come from the XAML only.
+        /// </summary>
+        public GlobalGeometryMeasureSettingsView() => InitializeComponent();
+    }
+}
