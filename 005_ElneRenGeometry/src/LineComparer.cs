@@ -11,10 +11,10 @@ namespace ElneRen.Geometry
         {
             try
             {
-                // Hash is built from end point strings in order 0 then 1, so lines with swapped
-                // ends may hash differently.
-                return (CurveUtils.GetEndPoint(obj, 0).ToString()
-                            + CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode();
+                // Hash is built from both end point strings, combined so that lines with swapped
+                // ends hash alike.
+                return CurveUtils.GetEndPoint(obj, 0).ToString().GetHashCode()
+                            ^ CurveUtils.GetEndPoint(obj, 1).ToString().GetHashCode();
             }
             catch { }
 

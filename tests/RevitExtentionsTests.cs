@@ -1,0 +1,36 @@
+using System;
+using Autodesk.Revit.DB;
+using ElneRen.Revit.Extentions.Forms;
+using Xunit;
+
+namespace ElneRen.Tests
+{
+    public class CantReplaceWarningSwallowerTests
+    {
+        private static FailureProcessingResult Preprocess(params FailureMessageAccessor[] messages)
+            => new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor(messages));
+
+        [Fact]
+        public void TypeCreationFailureRollsBack()
+        {
+            var failure = new FailureMessageAccessor(new FailureDefinitionId(BuiltInFailures.FamilyFailures.CannotMakeTypeCB.Guid));
+            Assert.Equal(FailureProcessingResult.ProceedWithRollBack, Preprocess(failure));
+        }
+
+        [Fact]
+        public void ThreeAttemptedResolutionsRollBackWithTheDialog()
+        {
+            var failure = new FailureMessageAccessor(new FailureDefinitionId(Guid.NewGuid()),
+                FailureResolutionType.Default, FailureResolutionType.DeleteElements, FailureResolutionType.MoveElements);
+            Assert.Equal(FailureProcessingResult.ProceedWithRollBack, Preprocess(failure));
+        }
+
+        [Fact]
+        public void OtherFailuresAndNoneContinue()
+        {
+            var other = new FailureMessageAccessor(new FailureDefinitionId(Guid.NewGuid()), FailureResolutionType.Default);
+            Assert.Equal(FailureProcessingResult.Continue, Preprocess(other));
+            Assert.Equal(FailureProcessingResult.Continue, Preprocess());
+        }
+    }
+}
