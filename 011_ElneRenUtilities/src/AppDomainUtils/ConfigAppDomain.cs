@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ElneRen.Utilities.LanguageUtilities;
 using ElneRen.Utilities.WebUtils;
 using ElneRen.ProgressBar;
 using Ac.Products;

@@ -71,15 +71,15 @@ namespace ElneRen.Utilities.ColorUtilities
 				
 				m = L + L - v;
 				sv = (v - m) / v;
-				// Hue 0-1 is scaled to six sectors. H=1 gives sextant 6, which matches no case, so
-				// the channels stay at L (grey).
+				// Hue 0-1 is scaled to six sectors. H=1 gives sextant 6, which wraps to the first
+				// sector, as hue 1 is the same colour as hue 0.
 				H *= 6;
 				sextant = (int)H;
 				fract = H - sextant;
 				vsf = v * sv * fract;
 				mid1 = m + vsf;
 				mid2 = v - vsf;
-				switch ((int)sextant)
+				switch ((int)sextant % 6)
 				{
 					case 0 :
 						r = v;
