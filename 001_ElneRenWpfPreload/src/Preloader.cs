@@ -22,7 +22,7 @@ namespace ElneRen.Wpf.Preload
             new ElneRen.Wpf.Styles.WpfStylesPreload();
 
             new Controls.Preload();
-            new Common.Preload();
+            new Common.WpfCommonHack();
 
             new IntegerUpDown();
             new TextChangedBehavior();

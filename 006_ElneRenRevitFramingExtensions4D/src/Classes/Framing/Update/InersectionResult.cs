@@ -1,6 +1,5 @@
 using Autodesk.Revit.DB;
 using ElneRen.Common;
-using ElneRen.ElementExtentions;
 using ElneRen.Revit.Extentions;
 using ElneRen.Utilities;
 
