@@ -100,6 +100,21 @@ namespace ElneRen.Tests
         }
 
         [Fact]
+        public void SiblingsResolveInTheirOwnFolders()
+        {
+            string folder = Path.Combine(AppData, _product, "own");
+            string inFolder = GetFileNameInFolder(@"sub\b.xml", folder, FileExistsAction.None);
+            Assert.Equal(folder + @"\sub\b.xml", inFolder);
+            Assert.True(Directory.Exists(Path.Combine(folder, "sub")));
+
+            string inTools = GetFileNameInToolsFolder("c.xml", false);
+            Assert.Equal(Path.Combine(AppData, _product) + @"\c.xml", inTools);
+            File.WriteAllText(inTools, "x");
+            GetFileNameInToolsFolder("c.xml", true);
+            Assert.False(File.Exists(inTools));
+        }
+
+        [Fact]
         public void SerializeXmlRoundTripsAndAMissingFileGivesNull()
         {
             SerializeXml(new Settings { Name = "walls", Count = 3 }, "settings.xml");
