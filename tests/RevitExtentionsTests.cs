@@ -1,5 +1,6 @@
 using System;
 using Autodesk.Revit.DB;
+using ElneRen.Revit.Extentions.Calculate.Heating;
 using ElneRen.Revit.Extentions.Forms;
 using Xunit;
 
@@ -31,6 +32,16 @@ namespace ElneRen.Tests
             var other = new FailureMessageAccessor(new FailureDefinitionId(Guid.NewGuid()), FailureResolutionType.Default);
             Assert.Equal(FailureProcessingResult.Continue, Preprocess(other));
             Assert.Equal(FailureProcessingResult.Continue, Preprocess());
+        }
+    }
+
+    public class RadiatorSymbolInfoTests
+    {
+        [Fact]
+        public void DescriptionNamesTheSymbolIdPowerAndLength()
+        {
+            var info = new RadiatorSymbolInfo(new FamilySymbol(new ElementId(7)), 1250.5, 0.8);
+            Assert.Equal($"symbolId=7;Power={1250.5};Length={0.8}", info.ToString());
         }
     }
 }

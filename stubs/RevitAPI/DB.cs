@@ -50,18 +50,42 @@ namespace Autodesk.Revit.DB
 
     public class Plane { }
 
-    public class ElementId { }
+    public class ElementId
+    {
+        public ElementId(int id)
+        {
+            IntegerValue = id;
+        }
+
+        public int IntegerValue { get; }
+
+        public override string ToString() => IntegerValue.ToString();
+    }
 
     public class Element
     {
+        public Element(ElementId id)
+        {
+            Id = id;
+        }
+
         public ElementId Id { get; }
     }
 
-    public class FamilySymbol : Element { }
+    public class FamilySymbol : Element
+    {
+        public FamilySymbol(ElementId id) : base(id) { }
+    }
 
-    public class Dimension : Element { }
+    public class Dimension : Element
+    {
+        private Dimension() : base(null) { }
+    }
 
-    public class IndependentTag : Element { }
+    public class IndependentTag : Element
+    {
+        private IndependentTag() : base(null) { }
+    }
 
     public enum FailureProcessingResult
     {
