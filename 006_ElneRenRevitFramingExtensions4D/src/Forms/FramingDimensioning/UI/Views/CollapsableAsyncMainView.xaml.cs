@@ -82,9 +82,9 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             double newWidth = e.NewSize.Width;
             double previousWidth = e.PreviousSize.Width;
 
-            // Runs once, on the first resize after a real previous size; after that the opening
-            // width is fixed and later resizes are ignored.
-            if (_widthOnStart == 0 && previousWidth != 0) // window opened
+            // Runs once, on the first size change, when the window opens with no previous size;
+            // after that the opening width is fixed and later resizes are ignored.
+            if (_widthOnStart == 0 && previousWidth == 0) // window opened
             {
                 _widthOnStart = newWidth;
                 // Only the height keeps following content from here on, so setting Width below is
