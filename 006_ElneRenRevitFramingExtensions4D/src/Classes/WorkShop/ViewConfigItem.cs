@@ -92,9 +92,9 @@ namespace ElneRen.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                 }
             }
-            catch { }
-            // Also reached when the view is null, when prefix plus name is blank, and when any
-            // exception is swallowed, so true does not by itself prove the name was set.
+            catch { return false; }
+            // Also reached when the view is null or prefix plus name is blank, so true does not by
+            // itself prove the name was set.
             return true;
         }
 
