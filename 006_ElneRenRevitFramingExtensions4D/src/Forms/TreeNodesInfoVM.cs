@@ -151,7 +151,7 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
         /// differs.
         /// </summary>
         private TreeNodeInfoVM _detailsOnStud
-            = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("tabDetailsOnStud", ""), "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalHoles.png", "Nogging", "AddDetailsonHorizontal");
+            = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("tabDetailsOnStud", ""), "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\DetailsOnHorizontal.png", "Nogging", "AddDetailsonHorizontal");
 
         public TreeNodeInfoVM DetailsOnStud { get => _detailsOnStud; set => _detailsOnStud = value; }
 
@@ -195,11 +195,8 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
                 _nogging.PreviewResourceImage = "Bridging";
                 _nogging2.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
                 _nogging2.TAG = "Nogging";
+                _nogging2.PreviewResourceImage = "Bridging";
             }
-            // Set outside the steel branch, so every material ends with the unprefixed "Bridging"
-            // preview for Nogging2. This replaces the "FloorBridging" or "RoofBridging" key the
-            // host factory produced.
-            _nogging2.PreviewResourceImage = "Bridging";
 
             if (ft != FrameHostType.WallFrame)
             {
