@@ -18,7 +18,7 @@ namespace ElneRen.Utilities.AppDomainUtils
 
 		public static string GetComponentLibaryPathToMetricOrImperial()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsE33.LibraryPathFull", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsE33.LibraryPathFull", "");
 		}
 		public static void SetComponentLibaryPath(string path)
 		{
@@ -32,7 +32,7 @@ namespace ElneRen.Utilities.AppDomainUtils
 		}
 		public static string GetComponentLibaryPath()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsE33.LibraryPath", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsE33.LibraryPath", "");
 		}
 		public static void SetComponentLibaryPathDomain(string path)
 		{
@@ -48,7 +48,7 @@ namespace ElneRen.Utilities.AppDomainUtils
 		{
 			try
 			{
-				return GetValue("ElneRen.Domain.LibraryPath", "").ToString();
+				return GetValue("ElneRen.Domain.LibraryPath", "");
 			}
 			catch
 			{
@@ -59,7 +59,7 @@ namespace ElneRen.Utilities.AppDomainUtils
 		{
 			try
 			{
-				return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+				return GetValue("Ac.Domain.DataFolderPath", "");
 			}
 			catch
 			{
@@ -166,7 +166,7 @@ namespace ElneRen.Utilities.AppDomainUtils
 		}
 		public static string GetComponentDisplayName()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsE33.ComponentDisplayName", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsE33.ComponentDisplayName", "");
 		}
 
 		public static void SetActiveFunction(string value)
@@ -175,11 +175,11 @@ namespace ElneRen.Utilities.AppDomainUtils
 		}
 		public static string GetActiveFunction()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsE33.ActiveFunction", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsE33.ActiveFunction", "");
 		}
 		public static string GetComponentName()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsE33.ComponentName", "tools4revit").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsE33.ComponentName", "tools4revit");
 		}
 		public static void SetDisplayVersion(string displayVersion)
 		{
@@ -187,7 +187,7 @@ namespace ElneRen.Utilities.AppDomainUtils
 		}
 		public static string GetDisplayVersion()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsE33.DisplayVersion", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsE33.DisplayVersion", "");
 		}
 		public static void SetComponentProgramDataForlder(string programDataForlder)
 		{
@@ -195,7 +195,7 @@ namespace ElneRen.Utilities.AppDomainUtils
 		}
 		public static string GetComponentProgramDataForlder()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsE33.ProgramDataForlder", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsE33.ProgramDataForlder", "");
 		}
 
 		public static void ShowHelp()
@@ -255,10 +255,10 @@ namespace ElneRen.Utilities.AppDomainUtils
                 Parameter par = component.Parameters.Find(x => x.Key == "AppGuid");
                 if (par != null && !string.IsNullOrWhiteSpace( par.Value))
 				{
-					string hepName = GetValue(par.Value+"HelpUrl","");
-					if (!string.IsNullOrWhiteSpace(hepName))
+					string helpUrl = GetValue(par.Value+"HelpUrl","");
+					if (!string.IsNullOrWhiteSpace(helpUrl))
 					{
-						return hepName;
+						return helpUrl;
 					}			
 				}
 			}
