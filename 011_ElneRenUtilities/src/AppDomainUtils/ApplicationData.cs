@@ -34,10 +34,8 @@ namespace ElneRen.Utilities.AppDomainUtils
 		{
 			string applicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-			string tempProductE33 = Resources.ApplicationData_ProductE33;
-			string tempSubProductE33 = Resources.ApplicationData_SubProductE33;
-			string productE33 = ConfigAppDomain.GetValue("ApplicationData_ProductE33", tempProductE33);
-			string subProductE33 = ConfigAppDomain.GetValue("ApplicationData_SubProductE33", tempSubProductE33);
+			string productE33 = ConfigAppDomain.GetValue("ApplicationData_ProductE33", Resources.ApplicationData_ProductE33);
+			string subProductE33 = ConfigAppDomain.GetValue("ApplicationData_SubProductE33", Resources.ApplicationData_SubProductE33);
 			// A value stored under the _HACK key overrides the sub-product folder from either
 			// source.
 			subProductE33 = ConfigAppDomain.GetValue("ApplicationData_SubProductE33_HACK", subProductE33);
@@ -67,10 +65,8 @@ namespace ElneRen.Utilities.AppDomainUtils
 		{
 			string applicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-			string tempProductE33 = Resources.ApplicationData_ProductE33;
-			string productE33 = ConfigAppDomain.GetValue("ApplicationData_ProductE33", tempProductE33);
-			string subProductE33 = toolName;
-			string tempFolderProjectSpecificFiles = Path.Combine(productE33, subProductE33);
+			string productE33 = ConfigAppDomain.GetValue("ApplicationData_ProductE33", Resources.ApplicationData_ProductE33);
+			string tempFolderProjectSpecificFiles = Path.Combine(productE33, toolName);
 			string path = Path.Combine(applicationData, tempFolderProjectSpecificFiles);
 			if(createIfNotExist && !InputOutputUtilities.DirectoryExists(path))
 			{
@@ -90,8 +86,7 @@ namespace ElneRen.Utilities.AppDomainUtils
 		{
 			string applicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-			string tempProductE33 = Resources.ApplicationData_ProductE33;
-			string productE33 = ConfigAppDomain.GetValue("ApplicationData_ProductE33", tempProductE33);
+			string productE33 = ConfigAppDomain.GetValue("ApplicationData_ProductE33", Resources.ApplicationData_ProductE33);
 
 			return Path.Combine(applicationData, productE33);
 		}
@@ -106,9 +101,8 @@ namespace ElneRen.Utilities.AppDomainUtils
 
 			string applicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-			string tempProductE33 = Resources.ApplicationData_ProductE33;
 			string tempSubProductE33 = Resources.ApplicationData_SubProductE33;
-			string productE33 = ConfigAppDomain.GetValue("ApplicationData_ProductE33", tempProductE33);
+			string productE33 = ConfigAppDomain.GetValue("ApplicationData_ProductE33", Resources.ApplicationData_ProductE33);
 			string subProductE33 = ConfigAppDomain.GetValue("ApplicationData_SubProductE33", tempSubProductE33);
 			// Wood framing, CLT and documentation modules read a separate static sub-folder key.
 			// The _HACK key below still takes precedence over it.
@@ -286,10 +280,7 @@ namespace ElneRen.Utilities.AppDomainUtils
 
 		public static string GetToolNameFolderName()
 		{
-			string tempProductE33 = Resources.ApplicationData_ProductE33;
-			string productE33 = ConfigAppDomain.GetValue("ApplicationData_ProductE33", tempProductE33);
-
-			return productE33;
+			return ConfigAppDomain.GetValue("ApplicationData_ProductE33", Resources.ApplicationData_ProductE33);
 		}
 
 
@@ -321,8 +312,7 @@ namespace ElneRen.Utilities.AppDomainUtils
 		{
 			string applicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-			string tempProductE33 = Resources.ApplicationData_ProductE33;
-			string productE33 = ConfigAppDomain.GetValue("ApplicationData_ProductE33", tempProductE33);
+			string productE33 = ConfigAppDomain.GetValue("ApplicationData_ProductE33", Resources.ApplicationData_ProductE33);
 
 			string tempFolderProjectSpecificFiles = Path.Combine(applicationData, productE33);
 
@@ -453,9 +443,7 @@ namespace ElneRen.Utilities.AppDomainUtils
 			string applicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			string nameOfPath = Path.Combine(applicationData, temp);
 
-			string fileNameFull = GetFullPath(nameOfPath, sFileName, FileExistsAction.None);
-
-			return fileNameFull;
+			return GetFullPath(nameOfPath, sFileName, FileExistsAction.None);
 		}
 
 		/// <summary>
