@@ -288,19 +288,19 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
             // Runs after CommonSettings was given its full key, which is why CommonSettings is
             // left out of the prefix loop. Each call adds the prefix once, so calling it twice on
             // one node would give "FloorFloor...".
-            string p = "Floor";
-            vM.WallFraming.PreviewResourceImage = p + vM.WallFraming.PreviewResourceImage;
-            vM.WindowFraming.PreviewResourceImage = p + vM.WindowFraming.PreviewResourceImage;
-            vM.DoorFraming.PreviewResourceImage = p + vM.DoorFraming.PreviewResourceImage;
-            vM.OpeningFraming.PreviewResourceImage = p + vM.OpeningFraming.PreviewResourceImage;
-            vM.LConnection.PreviewResourceImage = p + vM.LConnection.PreviewResourceImage;
-            vM.TConnection.PreviewResourceImage = p + vM.TConnection.PreviewResourceImage;
-            vM.FConnection.PreviewResourceImage = p + vM.FConnection.PreviewResourceImage;
-            vM.VConnection.PreviewResourceImage = p + vM.VConnection.PreviewResourceImage;
-            vM.Ridge.PreviewResourceImage = p + vM.Ridge.PreviewResourceImage;
-            vM.Nogging.PreviewResourceImage = p + vM.Nogging.PreviewResourceImage;
-            vM.Nogging2.PreviewResourceImage = p + vM.Nogging2.PreviewResourceImage;
-            vM.VerticalNogging.PreviewResourceImage = p + vM.VerticalNogging.PreviewResourceImage;
+            string hostPrefix = "Floor";
+            vM.WallFraming.PreviewResourceImage = hostPrefix + vM.WallFraming.PreviewResourceImage;
+            vM.WindowFraming.PreviewResourceImage = hostPrefix + vM.WindowFraming.PreviewResourceImage;
+            vM.DoorFraming.PreviewResourceImage = hostPrefix + vM.DoorFraming.PreviewResourceImage;
+            vM.OpeningFraming.PreviewResourceImage = hostPrefix + vM.OpeningFraming.PreviewResourceImage;
+            vM.LConnection.PreviewResourceImage = hostPrefix + vM.LConnection.PreviewResourceImage;
+            vM.TConnection.PreviewResourceImage = hostPrefix + vM.TConnection.PreviewResourceImage;
+            vM.FConnection.PreviewResourceImage = hostPrefix + vM.FConnection.PreviewResourceImage;
+            vM.VConnection.PreviewResourceImage = hostPrefix + vM.VConnection.PreviewResourceImage;
+            vM.Ridge.PreviewResourceImage = hostPrefix + vM.Ridge.PreviewResourceImage;
+            vM.Nogging.PreviewResourceImage = hostPrefix + vM.Nogging.PreviewResourceImage;
+            vM.Nogging2.PreviewResourceImage = hostPrefix + vM.Nogging2.PreviewResourceImage;
+            vM.VerticalNogging.PreviewResourceImage = hostPrefix + vM.VerticalNogging.PreviewResourceImage;
             // Brace keeps its unprefixed "Bracing" key; the assignment leaves it unchanged.
             vM.Brace.PreviewResourceImage = vM.Brace.PreviewResourceImage;
             return vM;
@@ -365,19 +365,19 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
 
             vM.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor", "");
 
-            string p = "Roof";
-            vM.WallFraming.PreviewResourceImage = p + vM.WallFraming.PreviewResourceImage;
-            vM.WindowFraming.PreviewResourceImage = p + vM.WindowFraming.PreviewResourceImage;
-            vM.DoorFraming.PreviewResourceImage = p + vM.DoorFraming.PreviewResourceImage;
-            vM.OpeningFraming.PreviewResourceImage = p + vM.OpeningFraming.PreviewResourceImage;
-            vM.LConnection.PreviewResourceImage = p + vM.LConnection.PreviewResourceImage;
-            vM.TConnection.PreviewResourceImage = p + vM.TConnection.PreviewResourceImage;
-            vM.FConnection.PreviewResourceImage = p + vM.FConnection.PreviewResourceImage;
-            vM.VConnection.PreviewResourceImage = p + vM.VConnection.PreviewResourceImage;
-            vM.Ridge.PreviewResourceImage = p + vM.Ridge.PreviewResourceImage;
-            vM.Nogging.PreviewResourceImage = p + vM.Nogging.PreviewResourceImage;
-            vM.Nogging2.PreviewResourceImage = p + vM.Nogging2.PreviewResourceImage;
-            vM.VerticalNogging.PreviewResourceImage = p + vM.VerticalNogging.PreviewResourceImage;
+            string hostPrefix = "Roof";
+            vM.WallFraming.PreviewResourceImage = hostPrefix + vM.WallFraming.PreviewResourceImage;
+            vM.WindowFraming.PreviewResourceImage = hostPrefix + vM.WindowFraming.PreviewResourceImage;
+            vM.DoorFraming.PreviewResourceImage = hostPrefix + vM.DoorFraming.PreviewResourceImage;
+            vM.OpeningFraming.PreviewResourceImage = hostPrefix + vM.OpeningFraming.PreviewResourceImage;
+            vM.LConnection.PreviewResourceImage = hostPrefix + vM.LConnection.PreviewResourceImage;
+            vM.TConnection.PreviewResourceImage = hostPrefix + vM.TConnection.PreviewResourceImage;
+            vM.FConnection.PreviewResourceImage = hostPrefix + vM.FConnection.PreviewResourceImage;
+            vM.VConnection.PreviewResourceImage = hostPrefix + vM.VConnection.PreviewResourceImage;
+            vM.Ridge.PreviewResourceImage = hostPrefix + vM.Ridge.PreviewResourceImage;
+            vM.Nogging.PreviewResourceImage = hostPrefix + vM.Nogging.PreviewResourceImage;
+            vM.Nogging2.PreviewResourceImage = hostPrefix + vM.Nogging2.PreviewResourceImage;
+            vM.VerticalNogging.PreviewResourceImage = hostPrefix + vM.VerticalNogging.PreviewResourceImage;
             vM.Brace.PreviewResourceImage = vM.Brace.PreviewResourceImage;
             return vM;
         }
@@ -390,71 +390,71 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
         {
             // The WallFrame host skips the floor/roof restyle in the constructor, so only the
             // field defaults are overwritten below.
-            TreeNodesInfoVM gg = new TreeNodesInfoVM(FrameHostType.WallFrame);
-            gg.Ct = ConfigurationType.WoodLog;
-            gg.CommonSettings.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Common_Settings.png";
-            gg.CommonSettings.PreviewResourceImage = "LogWallFrame";
+            TreeNodesInfoVM vM = new TreeNodesInfoVM(FrameHostType.WallFrame);
+            vM.Ct = ConfigurationType.WoodLog;
+            vM.CommonSettings.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Common_Settings.png";
+            vM.CommonSettings.PreviewResourceImage = "LogWallFrame";
 
-            gg.WallFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Wall_Framing.png";
+            vM.WallFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Wall_Framing.png";
 
-            gg.WindowFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Window_Framing.png";
-            gg.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
+            vM.WindowFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Window_Framing.png";
+            vM.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
 
-            gg.DoorFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Door_Framing.png";
-            gg.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
-            gg.OpeningFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Opening_Framing.png";
-            gg.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
-            gg.LConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\L_Connections.png";
-            gg.TConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\T_Connections.png";
+            vM.DoorFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Door_Framing.png";
+            vM.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
+            vM.OpeningFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Opening_Framing.png";
+            vM.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
+            vM.LConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\L_Connections.png";
+            vM.TConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\T_Connections.png";
 
-            gg.FConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Free_End_Connection.png";
-            gg.VConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\V_Connections.png";
+            vM.FConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Free_End_Connection.png";
+            vM.VConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\V_Connections.png";
 
-            gg.Ridge.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Ridge.png";
+            vM.Ridge.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Ridge.png";
 
-            gg.Nogging.PreviewResourceImage = "LogOpeningFrame";
-            gg.Nogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Noging.png";
+            vM.Nogging.PreviewResourceImage = "LogOpeningFrame";
+            vM.Nogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Noging.png";
 
-            gg.Nogging2.PreviewResourceImage = "LogOpeningFrame";
-            gg.Nogging2.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Noging.png";
-            gg.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
-            gg.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\SecondaryNoging.png";
+            vM.Nogging2.PreviewResourceImage = "LogOpeningFrame";
+            vM.Nogging2.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Noging.png";
+            vM.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
+            vM.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\SecondaryNoging.png";
             // Literal caption, not localized.
-            gg.Nogging.DisplayName = "Wood Log";
+            vM.Nogging.DisplayName = "Wood Log";
 
-            gg.Brace.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Bracing.png";
-
-
+            vM.Brace.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Bracing.png";
 
 
 
 
-            gg.Brace.IsVisible = false;
-            gg.Ridge.IsVisible = false;
-            gg.LConnection.IsVisible = true;
-            gg.TConnection.IsVisible = true;
-            gg.VConnection.IsVisible = true;
-            gg.FConnection.IsVisible = true;
 
-            gg.CutOpenings.IsVisible = false;
-            gg.HorAdditionalElements.IsVisible = true;
-            gg.DetailsOnStud.IsVisible = false;
 
-            gg.VerAdditionalElements.IsVisible = true;
-            gg.VertHolesElements.IsVisible = false;
-            gg.DetailsOnHorElements.IsVisible = false;
+            vM.Brace.IsVisible = false;
+            vM.Ridge.IsVisible = false;
+            vM.LConnection.IsVisible = true;
+            vM.TConnection.IsVisible = true;
+            vM.VConnection.IsVisible = true;
+            vM.FConnection.IsVisible = true;
+
+            vM.CutOpenings.IsVisible = false;
+            vM.HorAdditionalElements.IsVisible = true;
+            vM.DetailsOnStud.IsVisible = false;
+
+            vM.VerAdditionalElements.IsVisible = true;
+            vM.VertHolesElements.IsVisible = false;
+            vM.DetailsOnHorElements.IsVisible = false;
 
             // Overrides the "LogOpeningFrame" key set a few lines above for the door node.
-            gg.DoorFraming.PreviewResourceImage = "LogWallFraming_Bottom_Plate_Cut";
-            gg.LConnection.PreviewResourceImage = "LogOpeningFrame";
-            gg.TConnection.PreviewResourceImage = "LogOpeningFrame";
-            gg.FConnection.PreviewResourceImage = "LogOpeningFrame";
-            gg.VConnection.PreviewResourceImage = "LogOpeningFrame";
+            vM.DoorFraming.PreviewResourceImage = "LogWallFraming_Bottom_Plate_Cut";
+            vM.LConnection.PreviewResourceImage = "LogOpeningFrame";
+            vM.TConnection.PreviewResourceImage = "LogOpeningFrame";
+            vM.FConnection.PreviewResourceImage = "LogOpeningFrame";
+            vM.VConnection.PreviewResourceImage = "LogOpeningFrame";
 
             // Replaces the Log folder icon set earlier for Nogging2 with the shared root icon.
-            gg.Nogging2.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Noging.png";
+            vM.Nogging2.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Noging.png";
 
-            return gg;
+            return vM;
         }
 
         /// <summary>
@@ -463,55 +463,55 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
         /// </summary>
         public static TreeNodesInfoVM GetNailerInfo(FrameHostType ft, ConfigurationType cf)
         {
-            TreeNodesInfoVM gg = new TreeNodesInfoVM(FrameHostType.WallFrame);
-            gg.Ct = cf;
-            gg.CommonSettings.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Common_Settings.png";
-            gg.CommonSettings.PreviewResourceImage = "NailerWallFrame";
+            TreeNodesInfoVM vM = new TreeNodesInfoVM(FrameHostType.WallFrame);
+            vM.Ct = cf;
+            vM.CommonSettings.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Common_Settings.png";
+            vM.CommonSettings.PreviewResourceImage = "NailerWallFrame";
 
-            gg.WallFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Wall_Framing.png";
+            vM.WallFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Wall_Framing.png";
 
-            gg.WindowFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Window_Framing.png";
+            vM.WindowFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Window_Framing.png";
 
-            gg.DoorFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Door_Framing.png";
-            gg.OpeningFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Opening_Framing.png";
-            gg.LConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\L_Connections.png";
-            gg.TConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\T_Connections.png";
+            vM.DoorFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Door_Framing.png";
+            vM.OpeningFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Opening_Framing.png";
+            vM.LConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\L_Connections.png";
+            vM.TConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\T_Connections.png";
 
-            gg.FConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Free_End_Connection.png";
-            gg.VConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\V_Connections.png";
+            vM.FConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Free_End_Connection.png";
+            vM.VConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\V_Connections.png";
 
-            gg.Ridge.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Ridge.png";
+            vM.Ridge.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Ridge.png";
 
-            gg.Nogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Noging.png";
-            gg.Nogging2.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Noging.png";
-            gg.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\SecondaryNoging.png";
+            vM.Nogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Noging.png";
+            vM.Nogging2.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Noging.png";
+            vM.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\SecondaryNoging.png";
 
-            gg.Brace.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Bracing.png";
-
-
+            vM.Brace.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Bracing.png";
 
 
 
 
-            gg.Brace.IsVisible = false;
+
+
+            vM.Brace.IsVisible = false;
 
             // Visibility follows the concrete-tool check in IsConcreteVisible, not the
             // configuration type.
-            gg.Nogging.IsVisible =IsHorizontalNoggingVisible(gg.Ct);
-            gg.Nogging2.IsVisible = true;
+            vM.Nogging.IsVisible =IsHorizontalNoggingVisible(vM.Ct);
+            vM.Nogging2.IsVisible = true;
             // Overridden at the end of the method, so TConnection ends up visible.
-            gg.TConnection.IsVisible = false;
-            gg.DetailsOnStud.IsVisible = false;
+            vM.TConnection.IsVisible = false;
+            vM.DetailsOnStud.IsVisible = false;
 
-            gg.CutOpenings.IsVisible = false;
-            gg.HorAdditionalElements.IsVisible = true;
+            vM.CutOpenings.IsVisible = false;
+            vM.HorAdditionalElements.IsVisible = true;
 
-            gg.VerAdditionalElements.IsVisible = true;
-            gg.VertHolesElements.IsVisible = false;
-            gg.DetailsOnHorElements.IsVisible = false;
+            vM.VerAdditionalElements.IsVisible = true;
+            vM.VertHolesElements.IsVisible = false;
+            vM.DetailsOnHorElements.IsVisible = false;
 
-            gg.TConnection.IsVisible = true;
-            return gg;
+            vM.TConnection.IsVisible = true;
+            return vM;
         }
 
 
@@ -526,26 +526,26 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
         public static TreeNodesInfoVM GetVerticalSidingInfo(FrameHostType ft)
         {
 
-            TreeNodesInfoVM uu = GetSidingInfo(ft);
-            uu.Ct = ConfigurationType.VerticalSiding;
+            TreeNodesInfoVM vM = GetSidingInfo(ft);
+            vM.Ct = ConfigurationType.VerticalSiding;
 
-            uu.CommonSettings.PreviewResourceImage = "VerticalSidingWallFrame";
+            vM.CommonSettings.PreviewResourceImage = "VerticalSidingWallFrame";
 
-            uu.OpeningFraming.PreviewResourceImage = "VerticalSidingOpeningFrame";
-            uu.FConnection.PreviewResourceImage = "VerticalSidingOpeningFrame";
-            uu.LConnection.PreviewResourceImage = "VerticalSidingOpeningFrame";
-            uu.TConnection.PreviewResourceImage = "VerticalSidingOpeningFrame";
-            uu.DoorFraming.PreviewResourceImage = "VerticalSidingWallFraming_Bottom_Plate_Cut";
-            uu.Nogging2.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Noging.png";
-            uu.Nogging.PreviewResourceImage = "LogOpeningFrame";
-            uu.Nogging2.PreviewResourceImage = "LogOpeningFrame";
+            vM.OpeningFraming.PreviewResourceImage = "VerticalSidingOpeningFrame";
+            vM.FConnection.PreviewResourceImage = "VerticalSidingOpeningFrame";
+            vM.LConnection.PreviewResourceImage = "VerticalSidingOpeningFrame";
+            vM.TConnection.PreviewResourceImage = "VerticalSidingOpeningFrame";
+            vM.DoorFraming.PreviewResourceImage = "VerticalSidingWallFraming_Bottom_Plate_Cut";
+            vM.Nogging2.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Noging.png";
+            vM.Nogging.PreviewResourceImage = "LogOpeningFrame";
+            vM.Nogging2.PreviewResourceImage = "LogOpeningFrame";
             // Overwritten two lines below; only the VerticalNoging.png icon remains.
-            uu.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\Noging.png";
+            vM.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\Noging.png";
 
-            uu.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\VerticalNoging.png";
-            uu.CommonSettings.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\VerticalNoging.png";
+            vM.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\VerticalNoging.png";
+            vM.CommonSettings.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\VerticalNoging.png";
 
-            return uu;
+            return vM;
         }
 
         /// <summary>
@@ -557,121 +557,121 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
         public static TreeNodesInfoVM GetSidingInfo(FrameHostType ft)
         {
 
-            TreeNodesInfoVM gg = GetLogInfo(ft);
+            TreeNodesInfoVM vM = GetLogInfo(ft);
 
-            gg.Ct = ConfigurationType.Siding;
+            vM.Ct = ConfigurationType.Siding;
 
 
-            gg.CommonSettings.PreviewResourceImage = "SidingWallFrame";
+            vM.CommonSettings.PreviewResourceImage = "SidingWallFrame";
 
 
             // The fallback "Flooring" is used only when the key lookup returns it as the default.
-            gg.Nogging.DisplayName = FramingLocalizationUtils.GetString("enumFrameLayerTypeSiding", "Flooring");
-            gg.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("globalCaptionVerticalSiding", "");
+            vM.Nogging.DisplayName = FramingLocalizationUtils.GetString("enumFrameLayerTypeSiding", "Flooring");
+            vM.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("globalCaptionVerticalSiding", "");
 
             // Anything other than roof, wall included in the else branch, resolves paths per the
             // branch; non-wall non-roof hosts use "Floor".
             if (ft != FrameHostType.WallFrame)
             {
-                string pp = "Floor";
+                string hostPrefix = "Floor";
                 if (ft == FrameHostType.RoofFrame)
-                    pp = "Roof";
-                gg.CommonSettings.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Flooring\\Common_Settings.png";
+                    hostPrefix = "Roof";
+                vM.CommonSettings.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
 
-                gg.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
+                vM.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
 
 
-                gg.WallFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Flooring\\Wall_Framing.png";
+                vM.WallFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Wall_Framing.png";
 
-                gg.WindowFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Flooring\\Window_Framing.png";
-                gg.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
+                vM.WindowFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Window_Framing.png";
+                vM.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
 
-                gg.DoorFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Flooring\\Door_Framing.png";
-                gg.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
-                gg.OpeningFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Flooring\\Opening_Framing.png";
-                gg.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
-                gg.LConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Flooring\\L_Connections.png";
+                vM.DoorFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Door_Framing.png";
+                vM.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
+                vM.OpeningFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Opening_Framing.png";
+                vM.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
+                vM.LConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\L_Connections.png";
 
-                gg.TConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Flooring\\T_Connections.png";
+                vM.TConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\T_Connections.png";
 
-                gg.FConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Flooring\\Free_End_Connection.png";
-                gg.VConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Flooring\\V_Connections.png";
+                vM.FConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Free_End_Connection.png";
+                vM.VConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\V_Connections.png";
 
-                gg.Ridge.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Flooring\\Ridge.png";
+                vM.Ridge.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Ridge.png";
 
-                gg.Nogging.PreviewResourceImage = "LogOpeningFrame";
+                vM.Nogging.PreviewResourceImage = "LogOpeningFrame";
                 // The nogging nodes reuse the Common_Settings icon of the flooring folder.
-                gg.Nogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Flooring\\Common_Settings.png";
+                vM.Nogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
 
-                gg.Nogging2.PreviewResourceImage = "LogOpeningFrame";
-                gg.Nogging2.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Flooring\\Common_Settings.png";
-                gg.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
-                gg.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Flooring\\FLFlooring.png";
-                gg.Nogging2.DisplayName = "Flooring";
-                gg.Brace.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Flooring\\Bracing.png";
-
-
+                vM.Nogging2.PreviewResourceImage = "LogOpeningFrame";
+                vM.Nogging2.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
+                vM.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
+                vM.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\FLFlooring.png";
+                vM.Nogging2.DisplayName = "Flooring";
+                vM.Brace.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Bracing.png";
 
 
-                gg.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
-                gg.WallFraming.IsVisible = true;
-                gg.WindowFraming.IsVisible = true;
-                gg.DoorFraming.IsVisible = false;
-                gg.LConnection.IsVisible = false;
-                gg.FConnection.IsVisible = true;
-                gg.Ridge.IsVisible = IsRidgeVisible(gg.Ct);
-                gg.VConnection.IsVisible = false;
-                gg.TConnection.IsVisible = false;
-                gg.Nogging2.IsVisible = true;
 
-                gg.Brace.IsVisible = false;
-                gg.VerticalNogging.IsVisible = true;
-                gg.Nogging.IsVisible = IsHorizontalNoggingVisible(gg.Ct);
 
-                gg.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionLongitudinalFlooring", "");
-                gg.Nogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionTransverseFlooring", "");
+                vM.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
+                vM.WallFraming.IsVisible = true;
+                vM.WindowFraming.IsVisible = true;
+                vM.DoorFraming.IsVisible = false;
+                vM.LConnection.IsVisible = false;
+                vM.FConnection.IsVisible = true;
+                vM.Ridge.IsVisible = IsRidgeVisible(vM.Ct);
+                vM.VConnection.IsVisible = false;
+                vM.TConnection.IsVisible = false;
+                vM.Nogging2.IsVisible = true;
+
+                vM.Brace.IsVisible = false;
+                vM.VerticalNogging.IsVisible = true;
+                vM.Nogging.IsVisible = IsHorizontalNoggingVisible(vM.Ct);
+
+                vM.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionLongitudinalFlooring", "");
+                vM.Nogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionTransverseFlooring", "");
                 // These three icons come from "<Floor|Roof>Frame", not from the "_Flooring"
                 // folder.
-                gg.VerAdditionalElements.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "Frame\\AddVer.png";
+                vM.VerAdditionalElements.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\AddVer.png";
 
-                gg.HorAdditionalElements.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "Frame\\AddHor.png";
-                gg.CutOpenings.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "Frame\\CutOpenings.png";
+                vM.HorAdditionalElements.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\AddHor.png";
+                vM.CutOpenings.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\CutOpenings.png";
             }
             else
             {
 
-                gg.VerticalNogging.PreviewResourceImage = "VerticalSidingOpeningFrame";
-                gg.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\Noging.png";
-                gg.Nogging2.PreviewResourceImage = "NoggingNotAlternating";
-                gg.Nogging2.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Noging.png";
-                gg.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\VerticalNoging.png";
-                gg.DoorFraming.PreviewResourceImage = "LogWallFraming_Bottom_Plate_Cut";
-                gg.LConnection.PreviewResourceImage = "LogOpeningFrame";
-                gg.TConnection.PreviewResourceImage = "LogOpeningFrame";
-                gg.FConnection.PreviewResourceImage = "LogOpeningFrame";
-                gg.VConnection.PreviewResourceImage = "LogOpeningFrame";
+                vM.VerticalNogging.PreviewResourceImage = "VerticalSidingOpeningFrame";
+                vM.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\Noging.png";
+                vM.Nogging2.PreviewResourceImage = "NoggingNotAlternating";
+                vM.Nogging2.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Noging.png";
+                vM.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\VerticalNoging.png";
+                vM.DoorFraming.PreviewResourceImage = "LogWallFraming_Bottom_Plate_Cut";
+                vM.LConnection.PreviewResourceImage = "LogOpeningFrame";
+                vM.TConnection.PreviewResourceImage = "LogOpeningFrame";
+                vM.FConnection.PreviewResourceImage = "LogOpeningFrame";
+                vM.VConnection.PreviewResourceImage = "LogOpeningFrame";
 
-                gg.LConnection.IsVisible = true;
-                gg.FConnection.IsVisible = true;
-                gg.Ridge.IsVisible = IsRidgeVisible(gg.Ct);
-                gg.TConnection.IsVisible = true;
+                vM.LConnection.IsVisible = true;
+                vM.FConnection.IsVisible = true;
+                vM.Ridge.IsVisible = IsRidgeVisible(vM.Ct);
+                vM.TConnection.IsVisible = true;
 
             }
 
             // Applied after both branches, so they override branch values. CutOpenings becomes
             // visible even though the log base hid it, and Ridge is recomputed.
-            gg.CutOpenings.IsVisible = true;
-            gg.Ridge.IsVisible = IsRidgeVisible(gg.Ct);
-            gg.HorAdditionalElements.IsVisible = true;
-            gg.VerAdditionalElements.IsVisible = true;
-            gg.Brace.IsVisible = IsBraceVisible(gg.Ct);
+            vM.CutOpenings.IsVisible = true;
+            vM.Ridge.IsVisible = IsRidgeVisible(vM.Ct);
+            vM.HorAdditionalElements.IsVisible = true;
+            vM.VerAdditionalElements.IsVisible = true;
+            vM.Brace.IsVisible = IsBraceVisible(vM.Ct);
 
-            gg.DetailsOnStud.IsVisible = false;
-            gg.VertHolesElements.IsVisible = false;
-            gg.DetailsOnHorElements.IsVisible = false;
+            vM.DetailsOnStud.IsVisible = false;
+            vM.VertHolesElements.IsVisible = false;
+            vM.DetailsOnHorElements.IsVisible = false;
 
 
-            return gg;
+            return vM;
         }
 
         /// <summary>
@@ -711,101 +711,101 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
         public static TreeNodesInfoVM GetBattenInfo(FrameHostType ft)
         {
 
-            TreeNodesInfoVM gg = GetSidingInfo(ft);
+            TreeNodesInfoVM vM = GetSidingInfo(ft);
 
 
             // "Batting" is the enum member name as it stands; GetPreviewImage maps it to the
             // "Batten" prefix.
-            gg.Ct = ConfigurationType.Batting;
+            vM.Ct = ConfigurationType.Batting;
 
-            gg.CommonSettings.PreviewResourceImage = "SidingWallFrame";
-            gg.Nogging.DisplayName = "Flooring";
-            gg.WindowFraming.PreviewResourceImage = "BattenOpeningFrame";
-            gg.DoorFraming.PreviewResourceImage = "BattenOpeningFrame";
-            gg.OpeningFraming.PreviewResourceImage = "BattenOpeningFrame";
-            gg.Nogging.PreviewResourceImage = "BattenOpeningFrame";
-            gg.Nogging2.PreviewResourceImage = "BattenOpeningFrame";
-            gg.VerticalNogging.PreviewResourceImage = "BattenOpeningFrame";
+            vM.CommonSettings.PreviewResourceImage = "SidingWallFrame";
+            vM.Nogging.DisplayName = "Flooring";
+            vM.WindowFraming.PreviewResourceImage = "BattenOpeningFrame";
+            vM.DoorFraming.PreviewResourceImage = "BattenOpeningFrame";
+            vM.OpeningFraming.PreviewResourceImage = "BattenOpeningFrame";
+            vM.Nogging.PreviewResourceImage = "BattenOpeningFrame";
+            vM.Nogging2.PreviewResourceImage = "BattenOpeningFrame";
+            vM.VerticalNogging.PreviewResourceImage = "BattenOpeningFrame";
 
-            gg.LConnection.PreviewResourceImage = "BattenOpeningFrame";
-            gg.TConnection.PreviewResourceImage = "BattenOpeningFrame";
-            gg.FConnection.PreviewResourceImage = "BattenOpeningFrame";
-            gg.VConnection.PreviewResourceImage = "BattenOpeningFrame";
+            vM.LConnection.PreviewResourceImage = "BattenOpeningFrame";
+            vM.TConnection.PreviewResourceImage = "BattenOpeningFrame";
+            vM.FConnection.PreviewResourceImage = "BattenOpeningFrame";
+            vM.VConnection.PreviewResourceImage = "BattenOpeningFrame";
 
 
 
             if (ft != FrameHostType.WallFrame)
             {
-                string pp = "Floor";
+                string hostPrefix = "Floor";
                 if (ft == FrameHostType.RoofFrame)
-                    pp = "Roof";
-                gg.CommonSettings.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Batten\\Common_Settings.png";
+                    hostPrefix = "Roof";
+                vM.CommonSettings.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Common_Settings.png";
 
 
-                gg.WallFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Batten\\Wall_Framing.png";
+                vM.WallFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Wall_Framing.png";
 
-                gg.WindowFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Batten\\Window_Framing.png";
+                vM.WindowFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Window_Framing.png";
 
-                gg.DoorFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Batten\\Door_Framing.png";
-                gg.OpeningFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Batten\\Opening_Framing.png";
-                gg.LConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Batten\\L_Connections.png";
-                gg.TConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Batten\\T_Connections.png";
+                vM.DoorFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Door_Framing.png";
+                vM.OpeningFraming.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Opening_Framing.png";
+                vM.LConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\L_Connections.png";
+                vM.TConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\T_Connections.png";
 
-                gg.FConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Batten\\Free_End_Connection.png";
-                gg.VConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Batten\\V_Connections.png";
+                vM.FConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Free_End_Connection.png";
+                vM.VConnection.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\V_Connections.png";
 
-                gg.Ridge.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Batten\\Ridge.png";
+                vM.Ridge.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Ridge.png";
 
-                gg.Nogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Batten\\Noging.png";
-                gg.Nogging2.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Batten\\Noging.png";
+                vM.Nogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Noging.png";
+                vM.Nogging2.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Noging.png";
                 // Vertical nogging takes the plain host-frame icon, not a batten one.
-                gg.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "Frame\\ContinuousNoging.png";
+                vM.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\ContinuousNoging.png";
 
-                gg.Brace.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + pp + "_Batten\\Bracing.png";
-
-
+                vM.Brace.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Bracing.png";
 
 
 
-                gg.CommonSettings.PreviewResourceImage = "BattenWallFrame";
-                gg.Nogging.DisplayName = "Batten";
 
-                gg.LConnection.PreviewResourceImage = "BattenFreeEnd";
-                gg.TConnection.PreviewResourceImage = "BattenFreeEnd";
-                gg.FConnection.PreviewResourceImage = "BattenFreeEnd";
-                gg.WallFraming.IsVisible = true;
-                gg.LConnection.IsVisible = false;
-                gg.FConnection.IsVisible = true;
-                gg.Ridge.IsVisible = IsRidgeVisible( gg.Ct);
-                gg.TConnection.IsVisible = false;
-                gg.Nogging2.IsVisible = false;
-                gg.VerticalNogging.IsVisible = true;
+
+                vM.CommonSettings.PreviewResourceImage = "BattenWallFrame";
+                vM.Nogging.DisplayName = "Batten";
+
+                vM.LConnection.PreviewResourceImage = "BattenFreeEnd";
+                vM.TConnection.PreviewResourceImage = "BattenFreeEnd";
+                vM.FConnection.PreviewResourceImage = "BattenFreeEnd";
+                vM.WallFraming.IsVisible = true;
+                vM.LConnection.IsVisible = false;
+                vM.FConnection.IsVisible = true;
+                vM.Ridge.IsVisible = IsRidgeVisible( vM.Ct);
+                vM.TConnection.IsVisible = false;
+                vM.Nogging2.IsVisible = false;
+                vM.VerticalNogging.IsVisible = true;
             }
             else
             {
-                gg.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\SecondaryNoging.png";
+                vM.VerticalNogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\SecondaryNoging.png";
 
-                gg.Nogging.DisplayName = FramingLocalizationUtils.GetString("globalCaptionHorizontalNailer", "");
-                gg.Nogging2.DisplayName = FramingLocalizationUtils.GetString("globalCaptionHorizontalNailer2", "");
+                vM.Nogging.DisplayName = FramingLocalizationUtils.GetString("globalCaptionHorizontalNailer", "");
+                vM.Nogging2.DisplayName = FramingLocalizationUtils.GetString("globalCaptionHorizontalNailer2", "");
 
                 // Overwritten on the next line; the HorizontalNailer icon is the one kept.
-                gg.Nogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Noging.png";
+                vM.Nogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Noging.png";
 
-                gg.Nogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\HorizontalNailer\\Noging.png";
-                gg.CommonSettings.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\HorizontalNailer\\Noging.png";
-                gg.Nogging2.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Noging.png";
+                vM.Nogging.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\HorizontalNailer\\Noging.png";
+                vM.CommonSettings.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\HorizontalNailer\\Noging.png";
+                vM.Nogging2.ResourceImage = "pack://application:,,,/ElneRen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Noging.png";
 
-                gg.CommonSettings.PreviewResourceImage = "HorizontalNailerWallFrame";
+                vM.CommonSettings.PreviewResourceImage = "HorizontalNailerWallFrame";
 
-                gg.LConnection.IsVisible = true;
-                gg.FConnection.IsVisible = true;
-                gg.Ridge.IsVisible = IsRidgeVisible(gg.Ct); 
+                vM.LConnection.IsVisible = true;
+                vM.FConnection.IsVisible = true;
+                vM.Ridge.IsVisible = IsRidgeVisible(vM.Ct); 
             }
             // Runs after both branches, replacing the siding caption for every host.
-            gg.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("globalCaptionVerticalNoggingTree", "");
+            vM.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("globalCaptionVerticalNoggingTree", "");
 
 
-            return gg;
+            return vM;
         }
 
         /// <summary>
@@ -913,18 +913,18 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
         /// </summary>
         public  string GetPreviewImage(string tag, StudType studType)
         {
-            string mm = "";
+            string prefix = "";
             switch (Ct)
             {
                 case ConfigurationType.VerticalSiding:
-                    mm = "VerticalSiding";
+                    prefix = "VerticalSiding";
                     break;
                 case ConfigurationType.WoodLog:
                 case ConfigurationType.Siding:
-                    mm = "Log";
+                    prefix = "Log";
                     break;
                 case ConfigurationType.Batting:
-                    mm = "Batten";
+                    prefix = "Batten";
                     break;
                 default:
                     break;
@@ -935,7 +935,7 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
             if(Ft != FrameHostType.WallFrame)
             {
                 if (Ct == ConfigurationType.Wood)
-                    mm = "Floor";
+                    prefix = "Floor";
             }
 
             try
@@ -947,30 +947,30 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
                         switch (studType)
                         {
                             case StudType.KingStud:
-                                return mm + "WindowFraming_King_Studs";
+                                return prefix + "WindowFraming_King_Studs";
 
                             case StudType.SillStud:
 
-                                return mm + "WindowFraming_Sill";
+                                return prefix + "WindowFraming_Sill";
 
                             case StudType.TrimmerStud:
-                                return mm + "WindowFraming_Trimmer_Studs";
+                                return prefix + "WindowFraming_Trimmer_Studs";
 
                             case StudType.TopTrimmerStud:
-                                return mm + "WindowFraming_Top_Trimmer_Studs";
+                                return prefix + "WindowFraming_Top_Trimmer_Studs";
 
                             case StudType.BottomCripleStud:
-                                return mm + "WindowFraming_Bottom_Cripple_Studs";
+                                return prefix + "WindowFraming_Bottom_Cripple_Studs";
 
                             case StudType.TopCrippleStud:
-                                return mm + "WindowFraming_Top_Cripple_Studs";
+                                return prefix + "WindowFraming_Top_Cripple_Studs";
 
                             case StudType.BottomTrimmerStud:
-                                return mm + "WindowFraming_Bottom_Trimmer_Studs";
+                                return prefix + "WindowFraming_Bottom_Trimmer_Studs";
 
                             case StudType.HeaderStud:
                             case StudType.TopSupportHeaderStud:
-                                return mm + "WindowFraming_Header";
+                                return prefix + "WindowFraming_Header";
                             default:
                                 return WindowFraming.PreviewResourceImage;
                         }
@@ -979,25 +979,25 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
                         switch (studType)
                         {
                             case StudType.KingStud:
-                                return mm + "DoorFraming_King_Studs";
+                                return prefix + "DoorFraming_King_Studs";
 
                             // Doors reuse the window sill image name.
                             case StudType.SillStud:
-                                return mm + "WindowFraming_Sill";
+                                return prefix + "WindowFraming_Sill";
                             case StudType.TrimmerStud:
-                                return mm + "DoorFraming_Trimmer_Studs";
+                                return prefix + "DoorFraming_Trimmer_Studs";
 
                       
 
                             case StudType.TopTrimmerStud:
-                                return mm + "DoorFraming_Top_Trimmer_Studs";
+                                return prefix + "DoorFraming_Top_Trimmer_Studs";
 
                             case StudType.TopCrippleStud:
-                                return mm + "DoorFraming_Top_Cripple_Studs";
+                                return prefix + "DoorFraming_Top_Cripple_Studs";
 
                             case StudType.HeaderStud:
                             case StudType.TopSupportHeaderStud:
-                                return mm + "DoorFraming_Header";
+                                return prefix + "DoorFraming_Header";
                             default:
                                 return DoorFraming.PreviewResourceImage;
 
@@ -1008,7 +1008,7 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
                         {
                             case StudType.TopStud:
 
-                                return mm + "WallFraming_Top_Plate";
+                                return prefix + "WallFraming_Top_Plate";
 
                             case StudType.BottomStud:
 
@@ -1018,25 +1018,25 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
                                 {
                                     case "Bottom_Plate_Cut":
 
-                                        return mm + "WallFraming_Bottom_Plate_Cut";
+                                        return prefix + "WallFraming_Bottom_Plate_Cut";
                                     case "Bottom_Plate__Not_Cut":
 
-                                        return mm + "WallFraming_Bottom_Plate__Not_Cut";
+                                        return prefix + "WallFraming_Bottom_Plate__Not_Cut";
 
                                     default:
-                                        return mm + "WallFraming_Bottom_Plate";
+                                        return prefix + "WallFraming_Bottom_Plate";
                                 }
 
                             // The nogging case returns the prefix plus the tag itself, so the tag
                             // must be a valid image key.
                             case StudType.NoggingStud:
 
-                                return mm + tag;
+                                return prefix + tag;
 
                             case StudType.VerticalStud:
-                                return mm + "WallFraming_Vertical_Stud";
+                                return prefix + "WallFraming_Vertical_Stud";
                             default:
-                                return mm + "OpeningFrame";
+                                return prefix + "OpeningFrame";
 
                         }
 
@@ -1077,17 +1077,17 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
                                                 item.TAG != "JoinedOpeningBottomTrimmer" &&
                                                 item.TAG != "JoinedTrimmerCustomType")
                                             {
-                                                var n2 = GetTabName(Ct, item.TAG, item.GroupName, item.StudsType, mt);
+                                                var tabName = GetTabName(Ct, item.TAG, item.GroupName, item.StudsType, mt);
 
                                                 // Nogging entries get an index suffix, e.g.
                                                 // "Nogging" + the roman number for its index; the
                                                 // method name says the first index is skipped.
                                                 if (item is Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM p)
-                                                    item.DisplayName = n2 + Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(p.Index);
+                                                    item.DisplayName = tabName + Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(p.Index);
                                                 else if (item is Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm nn)
-                                                    item.DisplayName = n2 + nn.GetIndexString();
+                                                    item.DisplayName = tabName + nn.GetIndexString();
                                                 else
-                                                    item.DisplayName = n2;
+                                                    item.DisplayName = tabName;
                                             }
 
                                             if (item is Classes.DataClasses.DefaultConfig.ViewModel.Openings.DoubleTabOpeningRuleParameterProviderBase dn)
@@ -1107,14 +1107,14 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
 
                                                                
 
-                                                                    var n22 = GetTabName(Ct, dnr1.TAG, dnr1.GroupName, dnr1.StudsType, mt);
+                                                                    var nestedTabName = GetTabName(Ct, dnr1.TAG, dnr1.GroupName, dnr1.StudsType, mt);
 
                                                                     if (dnr1 is Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM p)
-                                                                        dnr1.DisplayName = n22 + Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(p.Index);
+                                                                        dnr1.DisplayName = nestedTabName + Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(p.Index);
                                                                     else if (dnr1 is Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm nn)
-                                                                        dnr1.DisplayName = n22 + nn.GetIndexString();
+                                                                        dnr1.DisplayName = nestedTabName + nn.GetIndexString();
                                                                     else
-                                                                        dnr1.DisplayName = n22;
+                                                                        dnr1.DisplayName = nestedTabName;
 
 
                                                                 }
@@ -1149,9 +1149,9 @@ namespace ElneRen.Revit.FramingExtensions4D.Forms
             try {
                 if (st != StudType.INVALID)
                 {
-                    var a = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
-                    if (!string.IsNullOrWhiteSpace(a))
-                        return a;
+                    var enumName = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
+                    if (!string.IsNullOrWhiteSpace(enumName))
+                        return enumName;
                 }
 
 
